@@ -1,22 +1,30 @@
+using System.Diagnostics;
+
 using ProtoBuf;
 
-using Weltetor.Wildcat.Notification.Communication.Common.V1.Sms.V0.Commands.Send;
-using Weltetor.Wildcat.Shared.Enums;
 using Weltetor.Wildcat.Shared.ValueObjects;
 
 using Xunit;
 
-namespace Weltetor.Wildcat.Notification.Communication.Common.V1.Sms.Tests;
+namespace Weltetor.Wildcat.Notification.Communication.Common.V1.Sms.V0.Commands.Send.Tests;
 
 public class SendSmsCommandTests
 {
 	[Fact]
+	public void ExampleSendsSmsThroughGrpc()
+	{
+		var output = Process.Start(new ProcessStartInfo(AppContext.BaseDirectory + "Weltetor.Wildcat.Notification.Communication.Common.Example", ["+44 1", "Hi", "Wildcat"]) { RedirectStandardOutput = true }).StandardOutput.ReadToEnd();
+		Assert.Contains("Wildcat to +44 1: Hi", output);
+		Assert.Contains("Success: True", output);
+	}
+
+	[Fact]
 	public void RefusesNullTelephoneNumberMessageBodyAndSenderName()
 	{
-		var number = new TelephoneNumber("+44 20 7946 0000");
-		Assert.Throws<ArgumentNullException>("telephoneNumber", () => new SendSmsCommand(Guid.NewGuid(), NotificationAggregateTypes.Order, null, null, null, "body", "sender"));
-		Assert.Throws<ArgumentNullException>("messageBody", () => new SendSmsCommand(Guid.NewGuid(), NotificationAggregateTypes.Order, null, null, number, null, "sender"));
-		Assert.Throws<ArgumentNullException>("senderName", () => new SendSmsCommand(Guid.NewGuid(), NotificationAggregateTypes.Order, null, null, number, "body", null));
+		SendSmsCommand Create(TelephoneNumber number, string body, string sender) => new(default, default, null, null, number, body, sender);
+		Assert.Throws<ArgumentNullException>("telephoneNumber", () => Create(null, "body", "sender"));
+		Assert.Throws<ArgumentNullException>("messageBody", () => Create(new TelephoneNumber("+44"), null, "sender"));
+		Assert.Throws<ArgumentNullException>("senderName", () => Create(new TelephoneNumber("+44"), "body", null));
 	}
 
 	[Fact]
