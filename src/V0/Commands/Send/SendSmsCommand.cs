@@ -33,7 +33,7 @@ public class SendSmsCommand
 
 	/// <summary>
 	/// Parameterless constructor lets the serializer build the object when reading, bypassing the
-	/// null checks below.
+	/// null checks above.
 	/// </summary>
 	private SendSmsCommand()
 	{
